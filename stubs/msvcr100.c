@@ -1,45 +1,26 @@
 /* Stand-in for the parts of the Visual C++ 2010 C runtime (MSVCR100.dll) that Module1 calls,
-   built as MSVCR100.dll.so. Wide characters are 16-bit as on Windows. Functions that share a
-   name with the C library here hand on to it through the compiler's builtins, whose calls the
-   dynamic linker binds to the system C library, not back to this object. */
-#include <stddef.h>
+   built as MSVCR100.dll.so. Wide characters are 16-bit as on Windows. malloc, free, memcpy,
+   memmove, memset and strlen are not written here: this object links the system C library,
+   whose functions of those names do the same work and are found through it. */
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
 
 #define EINVAL 22
 #define ERANGE 34
 
 void *EncodePointer(void *ptr);
 
-void *malloc(size_t size)
-{
-    return __builtin_malloc(size);
-}
-
-void free(void *mem)
-{
-    __builtin_free(mem);
-}
-
 /* operator new and operator delete of the C++ runtime, on the C heap. */
 void *new(size_t size)
 {
-    return __builtin_malloc(size ? size : 1);
+    return malloc(size);
 }
 
 void delete(void *mem)
 {
-    __builtin_free(mem);
-}
-
-void *memcpy(void *dest, const void *src, size_t count)
-{
-    return __builtin_memmove(dest, src, count);
-}
-
-void *memmove(void *dest, const void *src, size_t count)
-{
-    return __builtin_memmove(dest, src, count);
+    free(mem);
 }
 
 /* The secure copies answer 0, EINVAL or ERANGE as the C runtime does; a copy that does not fit
@@ -51,10 +32,10 @@ int memcpy_s(void *dest, size_t dest_size, const void *src, size_t count)
     if (dest == NULL)
         return EINVAL;
     if (src == NULL || dest_size < count) {
-        __builtin_memset(dest, 0, dest_size);
+        memset(dest, 0, dest_size);
         return src == NULL ? EINVAL : ERANGE;
     }
-    __builtin_memcpy(dest, src, count);
+    memcpy(dest, src, count);
     return 0;
 }
 
@@ -71,7 +52,7 @@ int memmove_s(void *dest, size_t dest_size, const void *src, size_t count)
         return EINVAL;
     if (dest_size < count)
         return ERANGE;
-    __builtin_memmove(dest, src, count);
+    memmove(dest, src, count);
     return 0;
 }
 
@@ -136,7 +117,7 @@ struct exception {
 void DestroyException(struct exception *e)
 {
     if (e->owns_what)
-        __builtin_free(e->what);
+        free(e->what);
     e->what = NULL;
     e->owns_what = 0;
 }
