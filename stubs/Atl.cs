@@ -208,21 +208,11 @@ internal partial class Module1 {
     }
 
 
-    /// <summary>
-    /// pchSrc may point into this string's own text, which bmk may move; the offset into the old
-    /// text finds it again in the new buffer.
-    /// </summary>
     internal unsafe static void bkw(ATL.ck* c, char* pchSrc, int nLength) {
-        char* pszOld = GetString(c);
-        long nOffset = (pchSrc - pszOld);
         char* pszBuffer = bmk(c, nLength);
-        if (((nOffset >= 0) 
-                    && (nOffset <= bfp(c)))) {
-            MoveCharsSafe(pszBuffer, ((ulong)(GetStringData(c)->nAllocLength)), (pszBuffer + nOffset), nLength);
-        }
-        else {
-            CopyChars(pszBuffer, ((ulong)(GetStringData(c)->nAllocLength)), pchSrc, nLength);
-        }
+        // pchSrc may point into this string's own text, so the chars are moved, which allows the
+        // two ranges to overlap.
+        MoveCharsSafe(pszBuffer, ((ulong)(GetStringData(c)->nAllocLength)), pchSrc, nLength);
         bml(c, nLength);
     }
 

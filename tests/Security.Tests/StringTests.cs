@@ -28,6 +28,9 @@ public unsafe class StringTests {
         fixed (char* upper = "OTHER") {
             Xunit.Assert.Equal(0, Module1.CompareNoCase(&s, upper));
         }
+        // A string assigned its own text keeps it.
+        Module1.AssignFromSimple(&copy, (ATL.ck*)&copy);
+        Xunit.Assert.Equal("narrow \u00fc", Text(&copy));
         Xunit.Assert.Equal(3, Module1.ReverseFind(&copy, 'r'));
         Xunit.Assert.Equal(-1, Module1.ReverseFind(&copy, 'z'));
         Module1.DestroyString(&s);
