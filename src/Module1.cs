@@ -430,8 +430,11 @@ internal partial class Module1 {
     
     [System.Runtime.CompilerServices.SpecialName()]
     internal unsafe static std.locale* AssignLocale(std.locale* c, std.locale* _Right) {
-        (*(c)) = (*(_Right));
+        // _Right's facet gains a reference (its count follows the vtable) before c's old one loses
+        // one, so a locale assigned to itself keeps its facet.
+        (((ulong*)((*((std.locale.facet**)(_Right)))))[1])++;
         ReleaseLocaleFacet((*((std.locale.facet**)(c))));
+        (*(c)) = (*(_Right));
         return c;
     }
     

@@ -59,4 +59,18 @@ public unsafe class StringTests {
         }
         Module1.DestroyString(&s);
     }
+
+
+    [Xunit.Fact]
+    public void AssignedLocaleHoldsAReferenceToItsNewFacet() {
+        // A facet is a vtable then its reference count.
+        ulong* oldFacet = stackalloc ulong[2] { 0, 1 };
+        ulong* newFacet = stackalloc ulong[2] { 0, 1 };
+        ulong* c = stackalloc ulong[1] { (ulong)oldFacet };
+        ulong* right = stackalloc ulong[1] { (ulong)newFacet };
+        Module1.AssignLocale((std.locale*)c, (std.locale*)right);
+        Xunit.Assert.Equal((ulong)newFacet, *c);
+        Xunit.Assert.Equal(2ul, newFacet[1]);
+        Xunit.Assert.Equal(0ul, oldFacet[1]);
+    }
 }
