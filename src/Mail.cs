@@ -130,10 +130,6 @@ internal struct MailboxRestoreCallback {
 }
 
 
-internal struct OpaqueHandleF8 {
-}
-
-
 internal partial class Module1 {
     // Assigning a pointer from another adds a reference to the new object before the old one
     // is released, so assigning a pointer to itself is safe.

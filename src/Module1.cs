@@ -697,8 +697,8 @@ internal partial class Module1 {
     }
     
     
-    internal unsafe static OpaqueHandleF8* GetOpaqueHandle(ATL.fh* c) {
-        return (*(((OpaqueHandleF8**)(c))));
+    internal unsafe static ATL._NoAddRefReleaseOnCComPtr* DerefStream(ATL.fh* c) {
+        return (*(((ATL._NoAddRefReleaseOnCComPtr**)(c))));
     }
     
     

@@ -59,6 +59,14 @@ namespace ATL {
     }
 
 
+    /// <summary>
+    /// The pointed-to object as CComPtr's arrow hands it out, so that AddRef and Release cannot
+    /// be called through it.
+    /// </summary>
+    internal struct _NoAddRefReleaseOnCComPtr {
+    }
+
+
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     internal struct kv {
     }
