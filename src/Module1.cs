@@ -423,7 +423,7 @@ internal partial class Module1 {
             LocalFree(pSD);
         }
         if ((pNewDACL != null)) {
-            LocalFree(((void *)(pNewDACL)));
+            LocalFree(pNewDACL);
         }
     }
     
@@ -971,7 +971,7 @@ internal partial class Module1 {
     /// have come from the matching allocator.
     /// </summary>
     internal unsafe static void DeallocateChars(std.fl* c, char* _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
@@ -1028,52 +1028,52 @@ internal partial class Module1 {
     
     
     internal unsafe static void DeallocateRecipient(std.fn* c, _base.fb* _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateRecipientSlots(std.hc* c, _base.fb** _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateAttachment(std.fs* c, _base.cd* _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateAttachmentSlots(std.hd* c, _base.cd** _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateFolder(std.fx* c, _base.ce* _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateFolderSlots(std.he* c, _base.ce** _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateMessage(std.gc* c, _base.cc* _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateMessageSlots(std.hf* c, _base.cc** _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateMailbox(std.gh* c, _base.cf* _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
     internal unsafe static void DeallocateMailboxSlots(std.hg* c, _base.cf** _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
@@ -1108,7 +1108,7 @@ internal partial class Module1 {
     
     
     internal unsafe static void DeallocateProxy(std.hh* c, std._Container_proxy* _Ptr, ulong __unnamed001) {
-        delete(((void*)(_Ptr)));
+        delete(_Ptr);
     }
     
     
@@ -1122,7 +1122,7 @@ internal partial class Module1 {
         // Both lengths are char counts; multiplying by 2 turns them into byte counts for memcpy_s.
         // The return value is discarded, so a failed copy goes unreported here, unlike
         // CopyCharsSafe.
-        memcpy_s(((void*)(pchDest)), (nDestLen * 2), ((void*)(pchSrc)), (((ulong)(nChars)) * 2));
+        memcpy_s(pchDest, (nDestLen * 2), pchSrc, (((ulong)(nChars)) * 2));
     }
     
     
@@ -1168,7 +1168,7 @@ internal partial class Module1 {
     internal unsafe static void MoveCharsSafe(char* pchDest, ulong nDestLen, char* pchSrc, int nChars) {
         // Same byte conversion as CopyChars, but overlapping ranges are allowed. The result of
         // memmove_s is also ignored.
-        memmove_s(((void*)(pchDest)), (nDestLen * 2), ((void*)(pchSrc)), (((ulong)(nChars)) * 2));
+        memmove_s(pchDest, (nDestLen * 2), pchSrc, (((ulong)(nChars)) * 2));
     }
     
     
@@ -1464,9 +1464,9 @@ internal partial class Module1 {
         bpf(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1474,9 +1474,9 @@ internal partial class Module1 {
         bgc(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1484,9 +1484,9 @@ internal partial class Module1 {
         bgk(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1494,9 +1494,9 @@ internal partial class Module1 {
         bgg(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1504,9 +1504,9 @@ internal partial class Module1 {
         bgy(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1534,7 +1534,7 @@ internal partial class Module1 {
         // String resources are grouped into blocks of 16 under resource type 6, and block numbers
         // start at 1. Example: id 37 gives block 1 + (37 >> 4) = 3. The mask keeps the block
         // number in the 16 bits that an integer resource name can carry.
-        HRSRC__* hResource = FindResourceExW(hInstance, ((char*)(6)), (((char*)((((uint)(1)) + (id >> 4)) 
+        HRSRC__* hResource = FindResourceExW(hInstance, ((char*)(6)), (((char*)((1 + (id >> 4)) 
                             & 65535))), wLanguage);
         if ((hResource == null)) {
             return null;
@@ -1601,7 +1601,7 @@ internal partial class Module1 {
         // Same block calculation as the language-specific overload, but without a language. Note
         // the name and type arguments are passed in the opposite order from the FindResourceExW
         // call above, following each API's own parameter order.
-        HRSRC__* hResource = FindResourceW(hInstance, (((char*)((((uint)(1)) + (id >> 4)) 
+        HRSRC__* hResource = FindResourceW(hInstance, (((char*)((1 + (id >> 4)) 
                                 & 65535))), ((char*)(6)));
         if ((hResource == null)) {
             return null;
@@ -1642,7 +1642,7 @@ internal partial class Module1 {
     
     internal unsafe static char* wmemmove(char* _S1, char* _S2, ulong _N) {
         // _N counts chars; memmove needs bytes, hence the doubling.
-        return ((char*)(memmove(((void*)(_S1)), ((void*)(_S2)), (_N * 2))));
+        return ((char*)(memmove(_S1, _S2, (_N * 2))));
     }
     
     
@@ -1660,7 +1660,7 @@ internal partial class Module1 {
     
     internal unsafe static char* wmemcpy(char* _S1, char* _S2, ulong _N) {
         // _N counts chars; memcpy needs bytes, hence the doubling. The ranges must not overlap.
-        return ((char*)(memcpy(((void*)(_S1)), ((void*)(_S2)), (_N * 2))));
+        return ((char*)(memcpy(_S1, _S2, (_N * 2))));
     }
     
     
@@ -1794,9 +1794,9 @@ internal partial class Module1 {
         bru(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1804,9 +1804,9 @@ internal partial class Module1 {
         brw(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1814,9 +1814,9 @@ internal partial class Module1 {
         bry(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1824,9 +1824,9 @@ internal partial class Module1 {
         bsa(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1834,9 +1834,9 @@ internal partial class Module1 {
         beu(c);
         if (((h & 1) 
                     != 0)) {
-            delete(((void*)(c)));
+            delete(c);
         }
-        return ((void*)(c));
+        return c;
     }
     
     
@@ -1860,7 +1860,7 @@ internal partial class Module1 {
     
     [System.Runtime.CompilerServices.SpecialName()]
     internal unsafe static std._Exception_ptr* CopyExceptionPtr(std._Exception_ptr* c, std._Exception_ptr* _Rhs) {
-        __ExceptionPtrCopy(((void*)(c)), ((void*)(_Rhs)));
+        __ExceptionPtrCopy(c, _Rhs);
         return c;
     }
     
@@ -1939,7 +1939,7 @@ internal partial class Module1 {
     
     [System.Runtime.CompilerServices.SpecialName()]
     internal unsafe static ATL.CComVariant* CopyComVariant(ATL.CComVariant* c, ATL.CComVariant* varSrc) {
-        (*(((short*)(c)))) = ((short)(0));
+        (*(((short*)(c)))) = 0;
         btv(c, ((tagVARIANT*)(varSrc)));
         return c;
     }
@@ -2048,7 +2048,7 @@ internal partial class Module1 {
     internal unsafe static int KeepAliveCookie(void* cookie) {
         // Boxes a constant only to keep the call from being optimized away; the cookie argument is
         // never used.
-        System.GC.KeepAlive(((object)(System.Int32.MaxValue)));
+        System.GC.KeepAlive(System.Int32.MaxValue);
         return 0;
     }
     
@@ -2285,7 +2285,7 @@ internal partial class Module1 {
         // Null means no thread data has been stored yet; otherwise the raw pointer is turned back
         // into its GCHandle.
         if ((threadDataPointer != null)) {
-            return ((System.ValueType)(System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(threadDataPointer))));
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(threadDataPointer));
         }
         return null;
     }
@@ -2296,7 +2296,7 @@ internal partial class Module1 {
     internal unsafe static void SetThreadDataObject(object value) {
         // The pointer is cleared before bwg stores the new value, so a failure inside bwg leaves
         // no stale handle behind.
-        threadDataPointer = ((void*)(0));
+        threadDataPointer = null;
         bwg(value);
     }
     
@@ -2405,7 +2405,7 @@ internal partial class Module1 {
             bas = ((delegate*<void>*)(EncodePointer(pTable.ToPointer())));
             // Begin and end start equal, which means the exit list is empty.
             bat = bas;
-            bar = ((ulong)(32));
+            bar = 32;
             ret = 1;
         }
         return ret;
@@ -2422,7 +2422,7 @@ internal partial class Module1 {
             System.IntPtr pTable = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = ((delegate*<void>*)(EncodePointer(pTable.ToPointer())));
             __onexitend_app_domain = __onexitbegin_app_domain;
-            __exit_list_size_app_domain = ((ulong)(32));
+            __exit_list_size_app_domain = 32;
         }
         return 1;
     }

@@ -163,7 +163,7 @@ internal partial class Module1 {
 
 
     internal unsafe static void* bpt(ATL.CStringData* pData) {
-        return ((void*)(pData + 1));
+        return (pData + 1);
     }
 
 
@@ -180,7 +180,7 @@ internal partial class Module1 {
 
     internal unsafe static void bpz(ATL.CStringData* pData) {
         if ((System.Threading.Interlocked.Decrement(ref pData->nRefs) == 0)) {
-            FreeMemory(((void*)(pData)));
+            FreeMemory(pData);
         }
     }
 

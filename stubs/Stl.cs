@@ -272,7 +272,7 @@ internal partial class Module1 {
     internal unsafe static void* GetDequeSlot(std._Container_base12* _Pdeque, ulong _Off) {
         byte** _Map = (*((byte***)(((byte*)(_Pdeque)) + 8)));
         ulong _Mapsize = (*((ulong*)(((byte*)(_Pdeque)) + 16)));
-        return ((void*)(_Map[((_Off / 2) % _Mapsize)] + ((_Off % 2) * 8)));
+        return (_Map[((_Off / 2) % _Mapsize)] + ((_Off % 2) * 8));
     }
 
 
