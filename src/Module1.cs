@@ -537,7 +537,7 @@ internal partial class Module1 {
     internal unsafe static int CompareNoCase(ATL.cj* c, char* psz) {
         // Only null is rejected, since IsValidString ignores the length limit. A null argument
         // raises -2147467259 through bqi before any comparison is made.
-        if ((IsValidString(psz, 2147483647uL) == 0)) {
+        if ((IsValidString(psz, int.MaxValue) == 0)) {
             bqi(-2147467259);
         }
         return CompareIgnoreCase(GetString(((ATL.ck*)(c))), psz);
@@ -841,7 +841,7 @@ internal partial class Module1 {
     /// </summary>
     internal unsafe static ATL.CStringData* GetStringData(ATL.ck* c) {
         return (((ATL.CStringData*)(((byte*)((*(((char**)(c)))))) 
-                        - 24)));
+                        - sizeof(ATL.CStringData))));
     }
     
     
@@ -1383,7 +1383,7 @@ internal partial class Module1 {
         // Rearranged as (max - tLeft) < tRight so the test cannot overflow itself. Example: tLeft
         // = 2147483600 and tRight = 100 give 47 < 100, so the call fails and *ptResult is left
         // untouched.
-        if (((2147483647 - tLeft) < tRight)) {
+        if (((int.MaxValue - tLeft) < tRight)) {
             // On overflow the result pointer is not written; callers must check for a non-zero
             // return before reading it.
             return HRESULT_FROM_WIN32(534);
@@ -2061,7 +2061,7 @@ internal partial class Module1 {
         return ((buy() 
                         && !ayg) 
                     || (buz() 
-                        && (!ayj && (__native_startup_state == 0))));
+                        && (!ayj && (__native_startup_state == __enative_startup_state.__uninitialized))));
     }
     
     
@@ -2087,22 +2087,22 @@ internal partial class Module1 {
     
     
     internal static void ResetStartupState() {
-        startupState = 0;
+        startupState = b.Progress.State.NotStarted;
     }
     
     
     internal static void ResetThreadState() {
-        threadState = 0;
+        threadState = b.Progress.State.NotStarted;
     }
     
     
     internal static void ResetProcessState() {
-        processState = 0;
+        processState = b.Progress.State.NotStarted;
     }
     
     
     internal static void ResetDomainState() {
-        domainState = 0;
+        domainState = b.Progress.State.NotStarted;
     }
     
     
@@ -2140,7 +2140,7 @@ internal partial class Module1 {
         ayg = false;
         if (ays) {
             _cexit();
-            __native_startup_state = ((__enative_startup_state)(0));
+            __native_startup_state = __enative_startup_state.__uninitialized;
             ays = false;
         }
         ayj = false;
@@ -2327,7 +2327,7 @@ internal partial class Module1 {
     internal static void DecrementLockCount() {
         // When the count returns to 0, bwi releases the thread data. Calls must be paired with
         // IncrementLockCount, or the count goes negative and the data is never released.
-        lockCount = (lockCount + -1);
+        lockCount = (lockCount - 1);
         if ((lockCount == 0)) {
             bwi();
         }

@@ -121,7 +121,7 @@ internal partial class Module1 {
     /// </summary>
     internal unsafe static void bvq(b.LanguageSupport* c) {
         if ((buz() 
-                    && (!ayj && (__native_startup_state == 0)))) {
+                    && (!ayj && (__native_startup_state == __enative_startup_state.__uninitialized)))) {
             InitializeDefaultAppDomain(c);
         }
         if ((buy() 
