@@ -992,8 +992,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.SpecialName()]
     internal unsafe static ATL.ck* ConstructSimpleString(ATL.ck* c, ATL.ck* strSrc) {
         ATL.CStringData* pData = GetStringData(strSrc);
-        ATL.CStringData* h = bmm(pData);
-        AttachStringData(c, h);
+        AttachStringData(c, bmm(pData));
         return c;
     }
     
@@ -2395,10 +2394,9 @@ internal partial class Module1 {
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     unsafe internal static int _initatexit_m() {
-        bool ownLock = true;
         int ret = 0;
         // EnsureThreadData always increments the lock count, even on the path that returns 0.
-        if ((EnsureThreadData() == ownLock)) {
+        if (EnsureThreadData()) {
             // 256 bytes hold 32 eight-byte function pointers, hence the list size of 32. The table
             // pointer is encoded, so readers must decode it before use.
             System.IntPtr pTable = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
@@ -2415,10 +2413,9 @@ internal partial class Module1 {
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     unsafe internal static int _initatexit_app_domain() {
-        bool ownLock = true;
         // Same table setup as _initatexit_m, but this one returns 1 even when thread data was not
         // obtained.
-        if ((EnsureThreadData() == ownLock)) {
+        if (EnsureThreadData()) {
             System.IntPtr pTable = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = ((delegate*<void>*)(EncodePointer(pTable.ToPointer())));
             __onexitend_app_domain = __onexitbegin_app_domain;
